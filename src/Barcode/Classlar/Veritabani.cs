@@ -7,6 +7,8 @@ namespace Barcode.Classlar
 {
     class Veritabani
     {
+        public static string V_tabani = "Provider=Microsoft.Jet.OLEDB.4.0; Data Source=|DataDirectory|\\Database1.mdb;Jet OLEDB:Database Password=YOUR_DB_PASSWORD;";
+
         public OleDbConnection Baglan()
         {
              string connectionstring = "Provider=Microsoft.Jet.OLEDB.4.0; Data Source=|DataDirectory|\\Database1.mdb;Jet OLEDB:Database Password=YOUR_DB_PASSWORD;";

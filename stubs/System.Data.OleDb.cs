@@ -1,0 +1,229 @@
+// Stand-in for System.Data.OleDb and its Jet provider, which Mono does not implement: the members
+// that Barcode calls. A database file is handed to SQLite (Mono.Data.Sqlite); a connection whose
+// Extended Properties name Excel reads its workbook through ExcelDataReader.
+using System.Collections.Generic;
+using System.Data.Common;
+using System.IO;
+using System.Text.RegularExpressions;
+using ExcelDataReader;
+using Mono.Data.Sqlite;
+
+namespace System.Data.OleDb
+{
+    public class OleDbConnection : IDisposable
+    {
+        private readonly string baglantiMetni;
+        internal SqliteConnection Sqlite;
+        internal string CalismaKitabi;
+
+        public OleDbConnection(string connectionString)
+        {
+            baglantiMetni = connectionString;
+        }
+
+        /// <summary>
+        /// |DataDirectory| is the AppDomain's "DataDirectory", else the program's folder, and a
+        /// backslash is this system's separator.
+        /// </summary>
+        internal static string VeriKaynagi(string baglantiMetni, out bool excel)
+        {
+            DbConnectionStringBuilder ozellikler = new DbConnectionStringBuilder { ConnectionString = baglantiMetni };
+            object ek;
+            excel = ozellikler.TryGetValue("Extended Properties", out ek) && ek.ToString().IndexOf("Excel", StringComparison.OrdinalIgnoreCase) >= 0;
+            string klasor = AppDomain.CurrentDomain.GetData("DataDirectory") as string ?? AppDomain.CurrentDomain.BaseDirectory;
+            return ozellikler["Data Source"].ToString().Replace("|DataDirectory|", klasor + "\\").Replace('\\', Path.DirectorySeparatorChar);
+        }
+
+        public void Open()
+        {
+            bool excel;
+            string dosya = VeriKaynagi(baglantiMetni, out excel);
+            if (!File.Exists(dosya))
+                throw new FileNotFoundException("Could not find file '" + dosya + "'.", dosya);
+            if (excel)
+            {
+                CalismaKitabi = dosya;
+                return;
+            }
+            Sqlite = new SqliteConnection("Data Source=" + dosya);
+            Sqlite.Open();
+        }
+
+        public void Close()
+        {
+            if (Sqlite != null)
+                Sqlite.Close();
+        }
+
+        public void Dispose()
+        {
+            Close();
+        }
+    }
+
+    public class OleDbParameter
+    {
+        internal readonly object Value;
+
+        public OleDbParameter(string name, object value)
+        {
+            Value = value;
+        }
+    }
+
+    public class OleDbParameterCollection : List<OleDbParameter>
+    {
+        public OleDbParameter Add(string parameterName, object value)
+        {
+            OleDbParameter parametre = new OleDbParameter(parameterName, value);
+            Add(parametre);
+            return parametre;
+        }
+    }
+
+    public class OleDbCommand : IDisposable
+    {
+        private readonly string metin;
+        private readonly OleDbConnection baglanti;
+        public readonly OleDbParameterCollection Parameters = new OleDbParameterCollection();
+
+        public OleDbCommand(string cmdText, OleDbConnection connection)
+        {
+            metin = cmdText;
+            baglanti = connection;
+        }
+
+        /// <summary>
+        /// As Jet does, parameters bind by position: each @name placeholder, in order, takes the
+        /// next parameter added, whatever its name.
+        /// </summary>
+        internal SqliteCommand SqliteKomutu()
+        {
+            SqliteCommand komut = new SqliteCommand(Regex.Replace(metin, @"@\w+", "?"), baglanti.Sqlite);
+            foreach (OleDbParameter parametre in Parameters)
+                komut.Parameters.Add(new SqliteParameter { Value = parametre.Value });
+            return komut;
+        }
+
+        public OleDbDataReader ExecuteReader()
+        {
+            if (baglanti.CalismaKitabi != null)
+                return new OleDbDataReader(SayfaOku().CreateDataReader());
+            return new OleDbDataReader(SqliteKomutu().ExecuteReader());
+        }
+
+        public int ExecuteNonQuery()
+        {
+            using (SqliteCommand komut = SqliteKomutu())
+                return komut.ExecuteNonQuery();
+        }
+
+        /// <summary>
+        /// "Select * from [NAME$]" gives the rows of sheet NAME, its first row as the column names;
+        /// a blank cell is DBNull, a number a double and a date a DateTime.
+        /// </summary>
+        private DataTable SayfaOku()
+        {
+            string sayfa = Regex.Match(metin, @"\[(.*)\$\]").Groups[1].Value;
+            using (FileStream akis = File.OpenRead(baglanti.CalismaKitabi))
+            using (IExcelDataReader okuyucu = ExcelReaderFactory.CreateReader(akis))
+            {
+                do
+                {
+                    if (!string.Equals(okuyucu.Name, sayfa, StringComparison.OrdinalIgnoreCase) || !okuyucu.Read())
+                        continue;
+                    DataTable tablo = new DataTable(sayfa);
+                    for (int i = 0; i < okuyucu.FieldCount; i++)
+                        tablo.Columns.Add(Convert.ToString(okuyucu.GetValue(i)));
+                    while (okuyucu.Read())
+                    {
+                        DataRow satir = tablo.NewRow();
+                        for (int i = 0; i < okuyucu.FieldCount; i++)
+                            satir[i] = okuyucu.GetValue(i) ?? DBNull.Value;
+                        tablo.Rows.Add(satir);
+                    }
+                    return tablo;
+                } while (okuyucu.NextResult());
+            }
+            throw new ArgumentException("'" + sayfa + "$' is not a sheet of " + baglanti.CalismaKitabi + ".");
+        }
+
+        public void Dispose()
+        {
+        }
+    }
+
+    public class OleDbDataReader
+    {
+        private readonly IDataReader okuyucu;
+
+        internal OleDbDataReader(IDataReader okuyucu)
+        {
+            this.okuyucu = okuyucu;
+        }
+
+        public object this[string name]
+        {
+            get { return okuyucu[name]; }
+        }
+
+        public bool Read()
+        {
+            return okuyucu.Read();
+        }
+
+        public void Close()
+        {
+            okuyucu.Close();
+        }
+    }
+
+    public class OleDbDataAdapter : IDisposable
+    {
+        internal SqliteDataAdapter Sqlite;
+
+        public OleDbDataAdapter()
+        {
+        }
+
+        public OleDbDataAdapter(string selectCommandText, OleDbConnection selectConnection)
+            : this(new OleDbCommand(selectCommandText, selectConnection))
+        {
+        }
+
+        public OleDbDataAdapter(OleDbCommand selectCommand)
+        {
+            Sqlite = new SqliteDataAdapter(selectCommand.SqliteKomutu());
+        }
+
+        public int Fill(DataSet dataSet, string srcTable)
+        {
+            return Sqlite.Fill(dataSet, srcTable);
+        }
+
+        public int Fill(DataTable dataTable)
+        {
+            return Sqlite.Fill(dataTable);
+        }
+
+        public int Update(DataSet dataSet, string srcTable)
+        {
+            return Sqlite.Update(dataSet, srcTable);
+        }
+
+        public void Dispose()
+        {
+            if (Sqlite != null)
+                Sqlite.Dispose();
+        }
+    }
+
+    public class OleDbCommandBuilder
+    {
+        public OleDbCommandBuilder(OleDbDataAdapter adapter)
+        {
+            // The builder hooks itself onto the adapter, and Update then takes its INSERT.
+            new SqliteCommandBuilder(adapter.Sqlite);
+        }
+    }
+}
