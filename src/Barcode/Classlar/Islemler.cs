@@ -110,15 +110,15 @@ namespace Barcode.Classlar
 
         public DataTable CihazDurumuListele()
         {
-            string sql = "SELECT FIRMATANIMLAYICINO,BARKODNO FROM SgkListesi where Tipi='ekran'";
+            string sql = "SELECT * FROM CihazDurumu";
             DataTable DataTabloCek = mdbBASE.TabloCek(sql);
             return DataTabloCek;
         }
 
               public void CihazDurumuGuncelle(string Durum, string BarkodNo, string TITUBB, string BAKANLIK, string KURUM)
               {
-                  string sql = "update CihazDurumu set DURUM=@DURUM,TITUBB=@TITUBB,BAKANLIK=@BAKANLIK,KURUM=@KURUM" + BarkodNo;
-                  mdbBASE.Isle(sql, Veritabani.Parametre("DURUM", Durum), Veritabani.Parametre("TITUBB", TITUBB), Veritabani.Parametre("BAKANLIK", BAKANLIK), Veritabani.Parametre("KURUM", KURUM));
+                  string sql = "update CihazDurumu set DURUM=@DURUM,TITUBB=@TITUBB,BAKANLIK=@BAKANLIK,KURUM=@KURUM where BARKODNO=@BARKODNO";
+                  mdbBASE.Isle(sql, Veritabani.Parametre("DURUM", Durum), Veritabani.Parametre("TITUBB", TITUBB), Veritabani.Parametre("BAKANLIK", BAKANLIK), Veritabani.Parametre("KURUM", KURUM), Veritabani.Parametre("BARKODNO", BarkodNo));
               }
               public void CihazDurumuEkle(string BARKODNO, string DURUM)
               {
