@@ -1,5 +1,4 @@
 using System.Data;
-using System.Diagnostics;
 using System.IO;
 using System.Windows.Forms;
 using iTextSharp.text.pdf;
