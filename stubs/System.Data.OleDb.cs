@@ -105,11 +105,18 @@ namespace System.Data.OleDb
             return komut;
         }
 
+        /// <summary>
+        /// The rows are read at once and the SQLite statement closed, so that, as in Jet, a reader
+        /// left open doesn't lock the file against other connections' writes.
+        /// </summary>
         public OleDbDataReader ExecuteReader()
         {
             if (baglanti.CalismaKitabi != null)
                 return new OleDbDataReader(SayfaOku().CreateDataReader());
-            return new OleDbDataReader(SqliteKomutu().ExecuteReader());
+            DataTable tablo = new DataTable();
+            using (SqliteCommand komut = SqliteKomutu())
+                new SqliteDataAdapter(komut).Fill(tablo);
+            return new OleDbDataReader(tablo.CreateDataReader());
         }
 
         public int ExecuteNonQuery()

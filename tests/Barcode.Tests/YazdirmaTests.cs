@@ -43,6 +43,20 @@ namespace Barcode.Tests
         }
 
         [Fact]
+        public void ListeyeEkle_SayiOlmayanAdetteDurur_SonrakiYazmalarYazilir()
+        {
+            Ortam.Hazirla();
+            Ortam.UrunEkle("8690000000011", "R-1");
+            using (AnaEkran ekran = Ortam.Ekran())
+            {
+                Assert.Throws<FormatException>(() => Ekle(ekran, "Listeye Ekle", "iki", "Etiket"));
+                Ortam.Kutu<TextBox>(ekran, "txtListe").Text = "8690000000011\r\n";
+                Ortam.Tikla(ekran, "Cihaz Durumu", "Ekle");
+            }
+            Assert.Equal(new[] { "8690000000011" }, Ortam.Sutun(Ortam.Tablo("CihazDurumu"), "BARKODNO"));
+        }
+
+        [Fact]
         public void ListeyeEkle_PdfTipiTekSatirKalir()
         {
             Ortam.Hazirla();
