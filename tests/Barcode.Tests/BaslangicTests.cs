@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel;
-using System.Data;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -40,10 +39,9 @@ namespace Barcode.Tests
             using (Yetkiler form = new Yetkiler())
             {
                 form.Show();
-                BindingSource moduller = (BindingSource)Ortam.Kutu<DataGridView>(form, "dataGridView1").DataSource;
-                DataRowView[] satirlar = moduller.List.Cast<DataRowView>().Where(r => !r.IsNew).ToArray();
-                Assert.Equal(new[] { "Ürünler", "Ayarlar" }, satirlar.Select(r => r["AnaModul"]));
-                Assert.Equal(new object[] { true, false }, satirlar.Select(r => r["Site"]));
+                DataGridViewRow[] satirlar = Ortam.Kutu<DataGridView>(form, "dataGridView1").Rows.Cast<DataGridViewRow>().ToArray();
+                Assert.Equal(new[] { "Ürünler", "Ayarlar" }, satirlar.Select(r => r.Cells["anaModulDataGridViewTextBoxColumn"].Value));
+                Assert.Equal(new object[] { true, false }, satirlar.Select(r => r.Cells["Site"].Value));
             }
         }
 

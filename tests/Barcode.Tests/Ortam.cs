@@ -56,9 +56,10 @@ namespace Barcode.Tests
         }
 
         /// <summary>
-        /// Runs Is, closing every MessageBox it opens and answering an open-file dialog with
-        /// Dosya, a file of the current folder: a Windows Forms timer on this thread ticks inside
-        /// the box's own loop. Returns how many message boxes were closed.
+        /// Runs Is, closing every MessageBox it opens and answering an open-file dialog with the
+        /// full path of Dosya, a file of the current folder (Mono's dialog takes a bare name from
+        /// the last folder it used): a Windows Forms timer on this thread ticks inside the box's
+        /// own loop. Returns how many message boxes were closed.
         /// </summary>
         public static int Kapat(Action Is, string Dosya = null)
         {
@@ -75,7 +76,7 @@ namespace Barcode.Tests
                     }
                     else if (kutu.GetType().Name == "DialogForm")
                     {
-                        kutu.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = Dosya;
+                        kutu.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = Path.GetFullPath(Dosya);
                         Button ac = kutu.Controls.OfType<Button>().First(b => b.Text == "Open");
                         kutu.BeginInvoke((Action)ac.PerformClick);
                     }
@@ -119,16 +120,19 @@ namespace Barcode.Tests
         }
 
         /// <summary>
-        /// Adds a row to the grid's table, as a row typed into the grid, from column and value
-        /// pairs, and makes it the current row.
+        /// Types column and value pairs into the cells of the grid's blank last row, which stays
+        /// the current row.
         /// </summary>
         public static void Yaz(AnaEkran ekran, params string[] SutunDeger)
         {
-            DataRow satir = Izgara(ekran).NewRow();
+            DataGridView izgara = Kutu<DataGridView>(ekran, "dataGridView1");
+            DataGridViewRow satir = izgara.Rows[izgara.Rows.Count - 1];
             for (int i = 0; i < SutunDeger.Length; i += 2)
-                satir[SutunDeger[i]] = SutunDeger[i + 1];
-            Izgara(ekran).Rows.Add(satir);
-            Sec(ekran, SutunDeger[0], SutunDeger[1]);
+            {
+                izgara.CurrentCell = satir.Cells[SutunDeger[i]];
+                izgara.BeginEdit(true);
+                izgara.EditingControl.Text = SutunDeger[i + 1];
+            }
         }
 
         /// <summary>

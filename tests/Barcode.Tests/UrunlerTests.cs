@@ -1,4 +1,6 @@
+using System;
 using System.Data;
+using System.Linq;
 using System.IO;
 using System.Windows.Forms;
 using Barcode.Classlar;
@@ -12,10 +14,10 @@ namespace Barcode.Tests
         public void UrunlerMenusu_EklerArarAcarGunceller_Siler()
         {
             Ortam.Hazirla();
-            Ortam.UrunEkle("8690000000099", "R-9");
             Islemler Islem = new Islemler();
             using (AnaEkran ekran = Ortam.Ekran())
             {
+                DataGridView izgara = Ortam.Kutu<DataGridView>(ekran, "dataGridView1");
                 Ortam.Kutu<ComboBox>(ekran, "cmbTablo").Text = "Urunler";
                 Ortam.Kutu<Button>(ekran, "btnListele").PerformClick();
                 Ortam.Yaz(ekran, "BARKODNO", "8690000000011", "URUNADI", "Kalça Protezi", "REFNO", "R-1", "DERINLIK", "Üretici adresi", "MODELNO", "Marka");
@@ -24,11 +26,15 @@ namespace Barcode.Tests
                 Assert.Equal("Kalça Protezi", urun["URUNADI"]);
                 Assert.Equal("Üretici adresi", urun["DERINLIK"]);
                 Assert.Equal("Marka", urun["MODELNO"]);
+                Assert.Equal(new object[] { "8690000000011", DBNull.Value }, izgara.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["BARKODNO"].Value));
+                Ortam.Yaz(ekran, "BARKODNO", "8690000000099", "REFNO", "R-9");
+                Ortam.Tikla(ekran, "Ürünler", "Ekle");
+                Assert.Equal(3, izgara.Rows.Count);
 
-                Ortam.Izgara(ekran).Rows[1]["REFNO"] = "R-2";
+                Ortam.Izgara(ekran).Rows[0]["REFNO"] = "R-2";
                 Ortam.Sec(ekran, "BARKODNO", "8690000000011");
                 Ortam.Tikla(ekran, "Ürünler", "Güncelle");
-                Assert.Equal(new[] { "R-9", "R-2" }, Ortam.Sutun(Ortam.Tablo("Urunler"), "REFNO"));
+                Assert.Equal(new[] { "R-2", "R-9" }, Ortam.Sutun(Ortam.Tablo("Urunler"), "REFNO"));
 
                 Ortam.Kutu<TextBox>(ekran, "txtAra").Text = "r-2";
                 Ortam.Tikla(ekran, "Ürünler", "Ara");
@@ -98,7 +104,7 @@ namespace Barcode.Tests
             {
                 Ortam.Kutu<ComboBox>(ekran, "cmbTablo").Text = "Urunler";
                 Ortam.Kutu<Button>(ekran, "btnTemizle").PerformClick();
-                Assert.Empty(Ortam.Izgara(ekran).Rows);
+                Assert.Single(Ortam.Izgara(ekran).Rows);
             }
             Assert.Empty(Ortam.Tablo("Urunler").Rows);
         }
