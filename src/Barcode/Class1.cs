@@ -237,7 +237,7 @@ namespace Barcode
 
 
                             myNewRow["REFNO"] = myReader1["REFNO"].ToString();
-                            myNewRow["ADET"] = myReader["ADET"].ToString();
+                            myNewRow["ADET"] = myReader["ADET"] is DBNull ? "0" : myReader["ADET"].ToString();
 
                             myDataSet.Tables["YazdirmaListesi"].Rows.Add(myNewRow);
 
@@ -248,10 +248,10 @@ namespace Barcode
                         else
                         {
                             int Fark = 0;
-                            // The sheet quantity is added to the stored one as Int16. Each value
-                            // must be a whole number within 32767, or the row fails with an
-                            // exception.
-                            Fark = Convert.ToInt16(myReader2["ADET"].ToString()) + Convert.ToInt16(myReader["ADET"].ToString());
+                            // The sheet quantity is added to the stored one as Int16, a blank cell
+                            // as 0. Each value must be a whole number within 32767, or the row
+                            // fails with an exception.
+                            Fark = Convert.ToInt16(myReader2["ADET"].ToString()) + Convert.ToInt16(myReader["ADET"] is DBNull ? "0" : myReader["ADET"].ToString());
 
                             OleDbCommand myCommand10 = new OleDbCommand("update YazdirmaListesi set Adet=" + Fark + "  WHERE REFNO=@REFNO", Conn);
                             OleDbDataReader myReader10 = null;
@@ -282,7 +282,7 @@ namespace Barcode
 
                         // One print row is written per unit in the sheet's ADET column. A blank
                         // ADET cell converts to 0, so no rows are printed for it.
-                        for (int i = 0; i < Convert.ToDecimal(myReader["ADET"]); i++)
+                        for (int i = 0; i < Convert.ToDecimal(myReader["ADET"] is DBNull ? 0 : myReader["ADET"]); i++)
                         {
 
 

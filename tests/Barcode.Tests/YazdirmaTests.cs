@@ -84,11 +84,12 @@ namespace Barcode.Tests
         }
 
         [Fact]
-        public void ExceldenEkle_SayfaninRefNoVeAdetlerindenEtiketYazar_BosHucrelerUrununkudur()
+        public void ExceldenEkle_SayfaninRefNoVeAdetlerindenEtiketYazar_BosHucrelerUrununkudur_BosAdetSifirdir()
         {
             Ortam.Hazirla();
             Ortam.UrunEkle("8690000000011", "R-1", "LOT-1", "2030-01-31");
             Ortam.UrunEkle("8690000000022", "R-2", "LOT-2", "2031-05-01");
+            Ortam.UrunEkle("8690000000033", "R-3");
             using (AnaEkran ekran = Ortam.Ekran())
             {
                 Ortam.Kutu<TextBox>(ekran, "txtSayfa").Text = "Yazdir";
@@ -99,8 +100,8 @@ namespace Barcode.Tests
             Assert.Equal(new[] { "R-1", "R-1", "R-2" }, etiketler.Select(r => r["REFNO"]));
             Assert.Equal(new[] { "L-XLS", "L-XLS", "LOT-2" }, etiketler.Select(r => r["LOTNO"]));
             Assert.Equal(new[] { skt, skt, "2031-05-01" }, etiketler.Select(r => r["SONKULLANIMTARIHI"]));
-            Assert.Equal(new[] { "2", "1" }, Ortam.Sutun(Ortam.Tablo("YazdirmaListesi"), "ADET"));
-            Assert.Equal(new[] { "0", "0" }, Ortam.Sutun(Ortam.Tablo("Urunler"), "KATEGORI"));
+            Assert.Equal(new[] { "2", "1", "0" }, Ortam.Sutun(Ortam.Tablo("YazdirmaListesi"), "ADET"));
+            Assert.Equal(new[] { "0", "0", "0" }, Ortam.Sutun(Ortam.Tablo("Urunler"), "KATEGORI"));
         }
 
         [Fact]
