@@ -878,9 +878,9 @@ namespace Barcode
                     string Veri = ToplamBarkodlar[Array].ToString().Trim();
 
                     string[] Veriler = Veri.Split('\t');
-                    // The body uses only Veriler[0] and Veriler[1], so it repeats once per tab
-                    // field. With "Evet", a line of three fields inserts three rows.
-                    for (int i = 0; i < Veriler.Length; i++)
+                    // The body uses only Veriler[0] and Veriler[1], so it runs once per line,
+                    // however many tab fields the line has.
+                    for (int i = 0; i < 1; i++)
                     {
 
                         string BarkodNo = Veriler[0].ToString().Trim();

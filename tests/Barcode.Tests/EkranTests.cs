@@ -9,7 +9,7 @@ namespace Barcode.Tests
     public class EkranTests
     {
         [Fact]
-        public void EkranEkle_AyniBarkodHayirsaBirKez_EvetseHerSatir_ListesiBarkodlariVerir()
+        public void EkranEkle_AyniBarkodHayirsaBirKez_EvetseHerSatirBirKez_ListesiBarkodlariVerir()
         {
             Ortam.Hazirla();
             using (AnaEkran ekran = Ortam.Ekran())
@@ -26,10 +26,10 @@ namespace Barcode.Tests
 
                 Ortam.Tikla(ekran, "Ekran", "Ekran Listesi");
                 DataTable liste = Ortam.Izgara(ekran);
-                Assert.Equal(new[] { "False", "False", "False", "FTN-22", "FTN-22" }, Ortam.Sutun(liste, "FIRMATANIMLAYICINO"));
+                Assert.Equal(new[] { "False", "False", "False", "FTN-22" }, Ortam.Sutun(liste, "FIRMATANIMLAYICINO"));
                 Assert.Equal(2, liste.Columns.Count);
             }
-            Assert.Equal(new[] { "0", "0", "0", "0", "0" }, Ortam.Sutun(Ortam.Tablo("SgkListesi"), "DURUM"));
+            Assert.Equal(new[] { "0", "0", "0", "0" }, Ortam.Sutun(Ortam.Tablo("SgkListesi"), "DURUM"));
         }
 
         [Fact]
