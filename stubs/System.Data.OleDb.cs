@@ -16,6 +16,13 @@ namespace System.Data.OleDb
         internal SqliteConnection Sqlite;
         internal string CalismaKitabi;
 
+        /// <summary>
+        /// The adapters' select commands and the command builders made on this connection. SQLite
+        /// keeps the file open while their statements live, so Close disposes them: in Jet, Close
+        /// frees the file whatever is left undisposed.
+        /// </summary>
+        internal readonly List<IDisposable> Birakilacaklar = new List<IDisposable>();
+
         public OleDbConnection(string connectionString)
         {
             baglantiMetni = connectionString;
@@ -51,6 +58,9 @@ namespace System.Data.OleDb
 
         public void Close()
         {
+            foreach (IDisposable nesne in Birakilacaklar)
+                nesne.Dispose();
+            Birakilacaklar.Clear();
             if (Sqlite != null)
                 Sqlite.Close();
         }
@@ -84,13 +94,13 @@ namespace System.Data.OleDb
     public class OleDbCommand : IDisposable
     {
         private readonly string metin;
-        private readonly OleDbConnection baglanti;
+        internal readonly OleDbConnection Baglanti;
         public readonly OleDbParameterCollection Parameters = new OleDbParameterCollection();
 
         public OleDbCommand(string cmdText, OleDbConnection connection)
         {
             metin = cmdText;
-            baglanti = connection;
+            Baglanti = connection;
         }
 
         /// <summary>
@@ -99,7 +109,7 @@ namespace System.Data.OleDb
         /// </summary>
         internal SqliteCommand SqliteKomutu()
         {
-            SqliteCommand komut = new SqliteCommand(Regex.Replace(metin, @"@\w+", "?"), baglanti.Sqlite);
+            SqliteCommand komut = new SqliteCommand(Regex.Replace(metin, @"@\w+", "?"), Baglanti.Sqlite);
             foreach (OleDbParameter parametre in Parameters)
                 komut.Parameters.Add(new SqliteParameter { Value = parametre.Value });
             return komut;
@@ -111,7 +121,7 @@ namespace System.Data.OleDb
         /// </summary>
         public OleDbDataReader ExecuteReader()
         {
-            if (baglanti.CalismaKitabi != null)
+            if (Baglanti.CalismaKitabi != null)
                 return new OleDbDataReader(SayfaOku().CreateDataReader());
             DataTable tablo = new DataTable();
             using (SqliteCommand komut = SqliteKomutu())
@@ -132,7 +142,7 @@ namespace System.Data.OleDb
         private DataTable SayfaOku()
         {
             string sayfa = Regex.Match(metin, @"\[(.*)\$\]").Groups[1].Value;
-            using (FileStream akis = File.OpenRead(baglanti.CalismaKitabi))
+            using (FileStream akis = File.OpenRead(Baglanti.CalismaKitabi))
             using (IExcelDataReader okuyucu = ExcelReaderFactory.CreateReader(akis))
             {
                 do
@@ -152,7 +162,7 @@ namespace System.Data.OleDb
                     return tablo;
                 } while (okuyucu.NextResult());
             }
-            throw new ArgumentException("'" + sayfa + "$' is not a sheet of " + baglanti.CalismaKitabi + ".");
+            throw new ArgumentException("'" + sayfa + "$' is not a sheet of " + Baglanti.CalismaKitabi + ".");
         }
 
         public void Dispose()
@@ -188,6 +198,7 @@ namespace System.Data.OleDb
     public class OleDbDataAdapter : IDisposable
     {
         internal SqliteDataAdapter Sqlite;
+        internal OleDbConnection Baglanti;
 
         public OleDbDataAdapter()
         {
@@ -201,6 +212,8 @@ namespace System.Data.OleDb
         public OleDbDataAdapter(OleDbCommand selectCommand)
         {
             Sqlite = new SqliteDataAdapter(selectCommand.SqliteKomutu());
+            Baglanti = selectCommand.Baglanti;
+            Baglanti.Birakilacaklar.Add(Sqlite.SelectCommand);
         }
 
         public int Fill(DataSet dataSet, string srcTable)
@@ -230,7 +243,7 @@ namespace System.Data.OleDb
         public OleDbCommandBuilder(OleDbDataAdapter adapter)
         {
             // The builder hooks itself onto the adapter, and Update then takes its INSERT.
-            new SqliteCommandBuilder(adapter.Sqlite);
+            adapter.Baglanti.Birakilacaklar.Add(new SqliteCommandBuilder(adapter.Sqlite));
         }
     }
 }

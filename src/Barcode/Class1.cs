@@ -17,9 +17,10 @@ namespace Barcode
         public void YazdirmaListesiKaydet(string Barkod,string Adet,string LotNo,string SonKullanma,string Tipi)
         {
 
-            // Each method opens its own connection and closes it at the end. An exception part-way
-            // through leaves the connection and any readers open.
-            OleDbConnection Conn = new OleDbConnection(Barcode.Classlar.Veritabani.V_tabani);
+            // Each method opens its own connection and closes it at the end. Where a quantity or a
+            // sheet row can throw part-way through (here, in YazdirmaListesiKaydet2 and in the sheet
+            // imports), the using also closes the connection, and with it its readers.
+            using OleDbConnection Conn = new OleDbConnection(Barcode.Classlar.Veritabani.V_tabani);
             DataSet myDataSet = new DataSet();
             Conn.Open();
             int Deger = 0;
@@ -178,10 +179,10 @@ namespace Barcode
         public void YazdirmaListesiKaydetXLS(string ExcelSayfa, string Baglanti)
         {
 
-            OleDbConnection Conn = new OleDbConnection(Barcode.Classlar.Veritabani.V_tabani);
+            using OleDbConnection Conn = new OleDbConnection(Barcode.Classlar.Veritabani.V_tabani);
             DataSet myDataSet = new DataSet();
             Conn.Open();
-            OleDbConnection Conn2 = new OleDbConnection(Baglanti);
+            using OleDbConnection Conn2 = new OleDbConnection(Baglanti);
             Conn2.Open();
 
 
@@ -335,10 +336,10 @@ namespace Barcode
         public void MedulaKaydetXLS(string ExcelSayfa, string Baglanti)
         {
 
-            OleDbConnection Conn = new OleDbConnection(Barcode.Classlar.Veritabani.V_tabani);
+            using OleDbConnection Conn = new OleDbConnection(Barcode.Classlar.Veritabani.V_tabani);
             DataSet myDataSet = new DataSet();
             Conn.Open();
-            OleDbConnection Conn2 = new OleDbConnection(Baglanti);
+            using OleDbConnection Conn2 = new OleDbConnection(Baglanti);
             Conn2.Open();
 
 
@@ -410,10 +411,10 @@ namespace Barcode
         public void SgkKaydetXLS(string ExcelSayfa,string Baglanti, string Urunler)
         {
 
-            OleDbConnection Conn = new OleDbConnection(Barcode.Classlar.Veritabani.V_tabani);
+            using OleDbConnection Conn = new OleDbConnection(Barcode.Classlar.Veritabani.V_tabani);
             DataSet myDataSet = new DataSet();
             Conn.Open();
-            OleDbConnection Conn2 = new OleDbConnection(Baglanti);
+            using OleDbConnection Conn2 = new OleDbConnection(Baglanti);
             Conn2.Open();
 
 
@@ -631,10 +632,10 @@ namespace Barcode
         public void IhaleEtiketKaydetXLS(string ExcelSayfa, string Baglanti)
         {
 
-            OleDbConnection Conn = new OleDbConnection(Barcode.Classlar.Veritabani.V_tabani);
+            using OleDbConnection Conn = new OleDbConnection(Barcode.Classlar.Veritabani.V_tabani);
             DataSet myDataSet = new DataSet();
             Conn.Open();
-            OleDbConnection Conn2 = new OleDbConnection(Baglanti);
+            using OleDbConnection Conn2 = new OleDbConnection(Baglanti);
             Conn2.Open();
 
             int Deger = 0;
@@ -991,7 +992,7 @@ namespace Barcode
         public void YazdirmaListesiKaydet2(string Barkod, string Adet)
         {
 
-            OleDbConnection Conn = new OleDbConnection(Barcode.Classlar.Veritabani.V_tabani);
+            using OleDbConnection Conn = new OleDbConnection(Barcode.Classlar.Veritabani.V_tabani);
             DataSet myDataSet = new DataSet();
             Conn.Open();
             int Deger = 0;

@@ -1,6 +1,7 @@
 using System.Data;
 using System.IO;
 using System.Windows.Forms;
+using Barcode.Classlar;
 using iTextSharp.text.pdf;
 using Xunit;
 
@@ -74,12 +75,15 @@ namespace Barcode.Tests
         }
 
         [Fact]
-        public void EkranCiktiPdf_IkiSayfaKaydedilipBirlestirilir()
+        public void EkranCiktiPdf_IkiSayfaKaydedilipBirlestirilir_CiktiDosyasiBirakilir()
         {
             string klasor = Ortam.Hazirla();
-            PdfSureci.Calistir(klasor, "kaydet", "<html><body><h1>Arama</h1></body></html>", "869/0001", "AramaSonuc");
-            PdfSureci.Calistir(klasor, "kaydet", "<html><body><h1>Detay</h1></body></html>", "869/0001", "Detay");
-            PdfSureci.Calistir(klasor, "birlestir", "869/0001", "Detay");
+            PdfIslemleri Pdf = new PdfIslemleri();
+            Assert.Throws<FileNotFoundException>(() => Pdf.EkranCiktiPdfBirlestir("869/0001", "Detay"));
+            PdfSureci.Calistir(klasor, "<html><body><h1>Arama</h1></body></html>", "869/0001", "AramaSonuc");
+            PdfSureci.Calistir(klasor, "<html><body><h1>Detay</h1></body></html>", "869/0001", "Detay");
+            Pdf.EkranCiktiPdfBirlestir("869/0001", "Detay");
+            Pdf.EkranCiktiPdfBirlestir("869/0001", "Detay");
             PdfReader birlesik = new PdfReader(Path.Combine(klasor, "pdf", "8690001.pdf"));
             Assert.Equal(2, birlesik.NumberOfPages);
             birlesik.Close();

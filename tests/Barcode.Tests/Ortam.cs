@@ -2,6 +2,8 @@ using System;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Runtime.InteropServices;
+using System.Text;
 using System.Windows.Forms;
 using Barcode.Classlar;
 using Xunit;
@@ -30,6 +32,20 @@ namespace Barcode.Tests
             AppDomain.CurrentDomain.SetData("DataDirectory", klasor);
             Directory.SetCurrentDirectory(klasor);
             return klasor;
+        }
+
+        [DllImport("libc")]
+        private static extern int readlink(string path, byte[] buf, int bufsiz);
+
+        /// <summary>
+        /// How many handles this process holds open on the current folder's data file, read from
+        /// /proc/self/fd: a connection left open keeps one, as it keeps the file locked in Jet.
+        /// </summary>
+        public static int AcikDosya()
+        {
+            string dosya = Path.GetFullPath("Database1.mdb");
+            byte[] hedef = new byte[4096];
+            return Directory.GetFiles("/proc/self/fd").Count(fd => Encoding.UTF8.GetString(hedef, 0, Math.Max(0, readlink(fd, hedef, hedef.Length))) == dosya);
         }
 
         public static void UrunEkle(string Barkod, string RefNo, string LotNo = "LOT-1", string SonKullanma = "2030-01-31")

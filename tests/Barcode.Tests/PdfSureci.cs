@@ -7,19 +7,15 @@ using Xunit;
 namespace Barcode.Tests
 {
     /// <summary>
-    /// PdfIslemleri starts bin/wkhtmltopdf.exe beside the running exe. Under dotnet test that
-    /// exe is the test host's, so the PDF test runs each call in a process of this test exe,
-    /// beside which the build puts bin/wkhtmltopdf.exe, as it does beside Barcode.exe.
+    /// EkranCiktiPdfKaydet starts bin/wkhtmltopdf.exe beside the running exe. Under dotnet test
+    /// that exe is the test host's, so the PDF test saves each page in a process of this test
+    /// exe, beside which the build puts bin/wkhtmltopdf.exe, as it does beside Barcode.exe.
     /// </summary>
     public static class PdfSureci
     {
         public static void Main(string[] args)
         {
-            PdfIslemleri Pdf = new PdfIslemleri();
-            if (args[0] == "kaydet")
-                Pdf.EkranCiktiPdfKaydet(args[1], args[2], args[3]);
-            else
-                Pdf.EkranCiktiPdfBirlestir(args[1], args[2]);
+            new PdfIslemleri().EkranCiktiPdfKaydet(args[0], args[1], args[2]);
         }
 
         public static void Calistir(string klasor, params string[] args)

@@ -51,6 +51,7 @@ namespace Barcode.Tests
                 Ortam.Tikla(ekran, "Ürünler", "Sil");
                 Assert.Equal(new[] { "8690000000099" }, Ortam.Sutun(Ortam.Tablo("Urunler"), "BARKODNO"));
             }
+            Assert.Equal(0, Ortam.AcikDosya());
         }
 
         [Fact]

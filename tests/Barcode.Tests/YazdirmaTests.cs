@@ -43,13 +43,15 @@ namespace Barcode.Tests
         }
 
         [Fact]
-        public void ListeyeEkle_SayiOlmayanAdetteDurur_SonrakiYazmalarYazilir()
+        public void ListeyeVeAdetleEkle_SayiOlmayanAdetteDurur_BaglantiyiKapatir_SonrakiYazmalarYazilir()
         {
             Ortam.Hazirla();
             Ortam.UrunEkle("8690000000011", "R-1");
             using (AnaEkran ekran = Ortam.Ekran())
             {
                 Assert.Throws<FormatException>(() => Ekle(ekran, "Listeye Ekle", "iki", "Etiket"));
+                Assert.Throws<FormatException>(() => Ekle(ekran, "Adetle Ekle", "iki", "Etiket"));
+                Assert.Equal(0, Ortam.AcikDosya());
                 Ortam.Kutu<TextBox>(ekran, "txtListe").Text = "8690000000011\r\n";
                 Ortam.Tikla(ekran, "Cihaz Durumu", "Ekle");
             }
@@ -94,6 +96,9 @@ namespace Barcode.Tests
             {
                 Ortam.Kutu<TextBox>(ekran, "txtSayfa").Text = "Yazdir";
                 Assert.Equal(1, Ortam.Tikla(ekran, "Yazdırma", "Excel'den Ekle", "Liste.xlsx"));
+                Ortam.Kutu<TextBox>(ekran, "txtSayfa").Text = "Hatali";
+                Assert.Throws<FormatException>(() => Ortam.Tikla(ekran, "Yazdırma", "Excel'den Ekle", "Liste.xlsx"));
+                Assert.Equal(0, Ortam.AcikDosya());
             }
             DataRow[] etiketler = Ortam.Tablo("Yazdirilacaklar").Rows.Cast<DataRow>().ToArray();
             string skt = DateTime.FromOADate(47848).ToString().Replace("00:00:00", "");

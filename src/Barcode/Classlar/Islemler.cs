@@ -36,7 +36,7 @@ namespace Barcode.Classlar
 	}
      public  void UrunGuncelle(string UrunAdi,string RefNo,string Ithalatci,string Uretici,string SonKullanimTarihi,string LotNo, string Steril, string Ce, string UreticiAdres, string IthalatciAdres, string Marka, string SeriNo, string Adet, string Gmdn, string Kullanim, string BarkodNo, string UretimTarihi)
         {
-            OleDbConnection baglan = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0; Data Source=|DataDirectory|\\Database1.mdb;Jet OLEDB:Database Password=YOUR_DB_PASSWORD;");
+            using OleDbConnection baglan = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0; Data Source=|DataDirectory|\\Database1.mdb;Jet OLEDB:Database Password=YOUR_DB_PASSWORD;");
             baglan.Open();
             OleDbCommand update = new OleDbCommand("UPDATE Urunler SET URUNADI=@URUNADI,GMDN=@GMDN,STERIL=@STERIL,REFNO=@REFNO,URETICI=@URETICI,DERINLIK=@DERINLIK,ITHALATCI=@ITHALATCI,YUKSEKLIK=@YUKSEKLIK,MODELNO=@MODELNO,SONKULLANIMTARIHI=@SONKULLANIMTARIHI,LOTNO=@LOTNO,SERINO=@SERINO,CE=@CE,KULLANIM=@KULLANIM,ADET=@ADET,URETIMTARIHI=@URETIMTARIHI WHERE BARKODNO=@BARKODNO", baglan);
             update.Parameters.Add("URUNADI", UrunAdi); //tablodaki sütünlara veri eklıyoruk
@@ -63,7 +63,7 @@ namespace Barcode.Classlar
       }
      public  void UrunEkle(string UrunAdi,string RefNo,string Ithalatci,string Uretici,string SonKullanimTarihi,string LotNo,string Steril,string Ce, string UreticiAdres, string IthalatciAdres, string Marka, string SeriNo, string Adet, string Gmdn, string Kullanim, string BarkodNo, string UretimTarihi)
 		{
-            OleDbConnection baglan = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0; Data Source=|DataDirectory|\\Database1.mdb;Jet OLEDB:Database Password=YOUR_DB_PASSWORD;");
+            using OleDbConnection baglan = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0; Data Source=|DataDirectory|\\Database1.mdb;Jet OLEDB:Database Password=YOUR_DB_PASSWORD;");
             baglan.Open();
             OleDbCommand ekle = new OleDbCommand("INSERT INTO Urunler (URUNADI,GMDN,STERIL,REFNO,URETICI,DERINLIK,ITHALATCI,YUKSEKLIK,MODELNO,SONKULLANIMTARIHI,LOTNO,SERINO,CE,KULLANIM,ADET,BARKODNO,URETIMTARIHI) values (@URUNADI,@GMDN,@STERIL,@REFNO,@URETICI,@DERINLIK,@ITHALATCI,@YUKSEKLIK,@MODELNO,@SONKULLANIMTARIHI,@LOTNO,@SERINO,@CE,@KULLANIM,@ADET,@BARKODNO,@URETIMTARIHI)", baglan);
             ekle.Parameters.Add("URUNADI", UrunAdi); //tablodaki sütünlara veri eklıyoruk
@@ -165,7 +165,7 @@ namespace Barcode.Classlar
               }
               public void FirmaEkle(string FIRMAADI, string ADRES, string SEHIR, string ILCE)
               {
-                  OleDbConnection baglan = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0; Data Source=|DataDirectory|\\Database1.mdb;Jet OLEDB:Database Password=YOUR_DB_PASSWORD;");
+                  using OleDbConnection baglan = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0; Data Source=|DataDirectory|\\Database1.mdb;Jet OLEDB:Database Password=YOUR_DB_PASSWORD;");
                   baglan.Open();
                   OleDbCommand ekle = new OleDbCommand("INSERT INTO Firmalar (FIRMAADI,ADRES,SEHIR,ILCE) values (@FIRMAADI,@ADRES,@SEHIR,@ILCE)", baglan);
                   ekle.Parameters.Add("FIRMAADI", FIRMAADI); //tablodaki sütünlara veri eklıyoruk
@@ -180,7 +180,7 @@ namespace Barcode.Classlar
 
               public void FirmaGuncelle(string FIRMAADI, string ADRES, string SEHIR, string ILCE,string ID)
               {
-                  OleDbConnection baglan = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0; Data Source=|DataDirectory|\\Database1.mdb;Jet OLEDB:Database Password=YOUR_DB_PASSWORD;");
+                  using OleDbConnection baglan = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0; Data Source=|DataDirectory|\\Database1.mdb;Jet OLEDB:Database Password=YOUR_DB_PASSWORD;");
                   baglan.Open();
                   OleDbCommand update = new OleDbCommand("UPDATE Firmalar SET FIRMAADI=@FIRMAADI,ADRES=@ADRES,SEHIR=@SEHIR,ILCE=@ILCE WHERE ID=@ID", baglan);
                   update.Parameters.Add("FIRMAADI", FIRMAADI); //tablodaki sütünlara veri eklıyoruk

@@ -50,7 +50,8 @@ namespace Barcode.Classlar
 
             string outputPdfPath ="pdf/"+ Barkod.Replace("/", "")  + ".pdf";
             sourceDocument = new Document();
-            pdfCopyProvider = new PdfCopy(sourceDocument, new System.IO.FileStream(outputPdfPath, System.IO.FileMode.Create));
+            System.IO.FileStream outputStream = new System.IO.FileStream(outputPdfPath, System.IO.FileMode.Create);
+            pdfCopyProvider = new PdfCopy(sourceDocument, outputStream);
            
 
             //Open the output file
@@ -77,7 +78,14 @@ namespace Barcode.Classlar
             }
             catch (Exception ex)
             {
+                //Release the open input before passing the error on
+                if (reader != null) reader.Close();
                 throw ex;
+            }
+            finally
+            {
+                //Close the output file whether or not the merge went through; closing the document doesn't
+                outputStream.Close();
             }
            
         }

@@ -26,7 +26,7 @@ namespace Barcode.Classlar
         public DataTable TabloCek(String sql)
         {
                 DataTable tablo = new DataTable();
-                OleDbConnection baglanti = Baglan();
+                using OleDbConnection baglanti = Baglan();
                 OleDbDataAdapter adaptor = new OleDbDataAdapter(sql, baglanti);
                 adaptor.Fill(tablo);
                 return tablo;
@@ -35,7 +35,7 @@ namespace Barcode.Classlar
         public DataTable TabloCek(String sql, params OleDbParameter[] parametreler)
         {
                 DataTable tablo = new DataTable();
-                OleDbConnection baglanti = Baglan();
+                using OleDbConnection baglanti = Baglan();
                 OleDbCommand komut = new OleDbCommand(sql, baglanti);
                 komut.Parameters.AddRange(parametreler);
                 OleDbDataAdapter adaptor = new OleDbDataAdapter(komut);
@@ -57,13 +57,15 @@ namespace Barcode.Classlar
 
         public void Isle(string sql)
         {
-            OleDbCommand komut = new OleDbCommand(sql, Baglan());
+            using OleDbConnection baglanti = Baglan();
+            OleDbCommand komut = new OleDbCommand(sql, baglanti);
             komut.ExecuteNonQuery();
         }
 
         public void Isle(string sql, params OleDbParameter[] parametreler)
         {
-            OleDbCommand komut = new OleDbCommand(sql, Baglan());
+            using OleDbConnection baglanti = Baglan();
+            OleDbCommand komut = new OleDbCommand(sql, baglanti);
             komut.Parameters.AddRange(parametreler);
             komut.ExecuteNonQuery();
         }
