@@ -509,7 +509,7 @@ namespace Barcode
 
         /// <summary>
         /// Takes a newline-separated list and returns the count of new SGK rows as text. Blank
-        /// lines are skipped, and lines keep any trailing "\r" until Trim removes it.
+        /// lines, also those holding only a "\r" or spaces, are skipped.
         /// </summary>
         public string SgkKaydet(string BarkodNo,string Urunler)
         {
@@ -524,16 +524,14 @@ namespace Barcode
             string ToplamasidegerBarkod = BarkodNo;
             string[] ToplamBarkodlar = ToplamasidegerBarkod.Split('\n');
             
-            // Each line is trimmed after the length test, so a line holding only spaces passes the
-            // test and is then looked up as an empty barcode.
             for (int Array = 0; Array < ToplamBarkodlar.Length; Array++)
             {
 
-                if (ToplamBarkodlar[Array].Length < 1)
+                if (ToplamBarkodlar[Array].Trim().Length < 1)
                 { }
                 else
                 {
-                    BarkodNo = ToplamBarkodlar[Array].ToString().Trim();
+                    BarkodNo = ToplamBarkodlar[Array].ToString().Trim().Replace("'", "");
 
                     OleDbDataAdapter myAdapter = new OleDbDataAdapter();
                     myAdapter = new OleDbDataAdapter("select * from SgkListesi where Tipi='sgk'", Conn);
@@ -544,15 +542,12 @@ namespace Barcode
                     Deger237 = BarkodNo.IndexOf("237", 0);
                     Deger245 = BarkodNo.IndexOf("245", 0);
 
-                    // Lines whose trimmed text starts with "234", "237" or "245" are skipped,
-                    // because IndexOf returns 0 only for a match at the start. For example,
-                    // "2341111" is skipped, while "8691234" is kept since its "234" is found at
-                    // index 4.
+                    // Lines whose trimmed text, without its single quotes, starts with "234", "237"
+                    // or "245" are skipped, because IndexOf returns 0 only for a match at the
+                    // start. For example, "2341111" and "'2341111" are skipped, while "8691234" is
+                    // kept since its "234" is found at index 4.
                     if (Deger234 != 0 && Deger237 != 0 && Deger245 != 0)
                     {
-                            // Single quotes are stripped after the prefix test, so a line like
-                            // "'234..." passes that test and then goes on as "234...".
-                            BarkodNo = BarkodNo.Replace("'", "");
                             if (Urunler == "False")
                             {
 
@@ -716,7 +711,7 @@ namespace Barcode
             for (int Array = 0; Array < ToplamBarkodlar.Length; Array++)
             {
 
-                if (ToplamBarkodlar[Array].Length < 1)
+                if (ToplamBarkodlar[Array].Trim().Length < 1)
                 { }
                 else
                 {
@@ -825,7 +820,7 @@ namespace Barcode
             for (int Array = 0; Array < ToplamBarkodlar.Length; Array++)
             {
 
-                if (ToplamBarkodlar[Array].Length < 1)
+                if (ToplamBarkodlar[Array].Trim().Length < 1)
                 { }
                 else
                 {
@@ -870,7 +865,7 @@ namespace Barcode
             for (int Array = 0; Array < ToplamBarkodlar.Length; Array++)
             {
 
-                if (ToplamBarkodlar[Array].Length < 1)
+                if (ToplamBarkodlar[Array].Trim().Length < 1)
                 { }
                 else
                 {
@@ -1257,7 +1252,7 @@ namespace Barcode
             for (int Array = 0; Array < ToplamBarkodlar.Length; Array++)
             {
 
-                if (ToplamBarkodlar[Array].Length < 1)
+                if (ToplamBarkodlar[Array].Trim().Length < 1)
                 { }
                 else
                 {

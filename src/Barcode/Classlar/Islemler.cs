@@ -144,7 +144,7 @@ namespace Barcode.Classlar
                   DM.CompactDatabase(strKaynak, strHedef);
                   File.Delete(DosyaOku);
                   File.Move(DosyaYaz, DosyaOku);
-                  String dosyaAdi = dosyaadres + "\\Yedek\\Yedek_Database_" + System.DateTime.Now.ToString("yyyyMMddhhmmss") + ".mdb";
+                  String dosyaAdi = dosyaadres + "\\Yedek\\Yedek_Database_" + System.DateTime.Now.ToString("yyyyMMddHHmmss") + ".mdb";
 
                   String dosyaAdres =dosyaadres+"\\Database1.mdb";
                   File.Copy(dosyaAdres, dosyaAdi);
