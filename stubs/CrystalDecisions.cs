@@ -1,5 +1,5 @@
 // Stand-in for the Crystal Reports engine, a report renderer that no registry serves for Mono:
-// the members that CrystalReport4.cs uses. A report's definition loads its embedded layout and
+// the members that Zimmer.cs uses. A report's definition loads its embedded layout and
 // holds the five sections of a report; nothing is rendered.
 using System;
 using System.ComponentModel;
