@@ -62,7 +62,7 @@ namespace Barcode.Classlar
                 //Loop through the files list
                 for (int f = 0; f < pdfs.Length; f++)
                 {
-                    int pages = get_pageCcount(pdfs[f]);
+                    int pages = get_pageCount(pdfs[f]);
 
                     reader = new PdfReader(pdfs[f]);
                     //Add pages of current file
@@ -90,7 +90,7 @@ namespace Barcode.Classlar
            
         }
 
-        int get_pageCcount(string file)
+        int get_pageCount(string file)
         {
             using (StreamReader sr = new StreamReader(System.IO.File.OpenRead(file)))
             {
