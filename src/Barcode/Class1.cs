@@ -521,8 +521,7 @@ namespace Barcode
             int Deger = 0;
 
 
-            string ToplamasidegerBarkod = BarkodNo;
-            string[] ToplamBarkodlar = ToplamasidegerBarkod.Split('\n');
+            string[] ToplamBarkodlar = BarkodNo.Split('\n');
             
             for (int Array = 0; Array < ToplamBarkodlar.Length; Array++)
             {
@@ -706,8 +705,7 @@ namespace Barcode
 
             int Deger = 0;
 
-            string ToplamasidegerBarkod = Liste;
-            string[] ToplamBarkodlar = ToplamasidegerBarkod.Split('\n');
+            string[] ToplamBarkodlar = Liste.Split('\n');
             for (int Array = 0; Array < ToplamBarkodlar.Length; Array++)
             {
 
@@ -815,8 +813,7 @@ namespace Barcode
 
             int Deger = 0;
 
-            string ToplamasidegerBarkod = Liste;
-            string[] ToplamBarkodlar = ToplamasidegerBarkod.Split('\n');
+            string[] ToplamBarkodlar = Liste.Split('\n');
             for (int Array = 0; Array < ToplamBarkodlar.Length; Array++)
             {
 
@@ -860,8 +857,7 @@ namespace Barcode
 
            
 
-            string ToplamasidegerBarkod = Liste;
-            string[] ToplamBarkodlar = ToplamasidegerBarkod.Split('\n');
+            string[] ToplamBarkodlar = Liste.Split('\n');
             for (int Array = 0; Array < ToplamBarkodlar.Length; Array++)
             {
 
@@ -1246,8 +1242,7 @@ namespace Barcode
 
             int Deger = 0;
 
-            string ToplamasidegerBarkod = BarkodNo;
-            string[] ToplamBarkodlar = ToplamasidegerBarkod.Split('\n');
+            string[] ToplamBarkodlar = BarkodNo.Split('\n');
 
             for (int Array = 0; Array < ToplamBarkodlar.Length; Array++)
             {
@@ -1305,15 +1300,11 @@ namespace Barcode
 
           
 
-            string ToplamasidegerBarkod;
-
             // "False" adds only the pasted barcodes that exist in Urunler. "True" ignores BarkodNo
             // and adds every product. Any other value adds nothing and returns "0".
             if (Urunler == "False")
             {
-                ToplamasidegerBarkod = BarkodNo;
-
-                string[] ToplamBarkodlar = ToplamasidegerBarkod.Split('\n');
+                string[] ToplamBarkodlar = BarkodNo.Split('\n');
                 for (int Array = 0; Array < ToplamBarkodlar.Length; Array++)
                 {
 
