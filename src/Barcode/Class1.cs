@@ -530,7 +530,7 @@ namespace Barcode
                 { }
                 else
                 {
-                    BarkodNo = ToplamBarkodlar[Array].ToString().Trim().Replace("'", "");
+                    BarkodNo = ToplamBarkodlar[Array].Trim().Replace("'", "");
 
                     OleDbDataAdapter myAdapter = new OleDbDataAdapter();
                     myAdapter = new OleDbDataAdapter("select * from SgkListesi where Tipi='sgk'", Conn);
@@ -713,7 +713,7 @@ namespace Barcode
                 { }
                 else
                 {
-                    string Veri = ToplamBarkodlar[Array].ToString().Trim();
+                    string Veri = ToplamBarkodlar[Array].Trim();
 
                     string[] Veriler = Veri.Split('\t');
                     // The loop body always uses Veriler[0], so it runs once per field on the same
@@ -721,7 +721,7 @@ namespace Barcode
                     for (int i = 0; i < Veriler.Length; i++)
                     {
                        
-                            string BarkodNo = Veriler[0].ToString().Trim();
+                            string BarkodNo = Veriler[0].Trim();
                             if (Urunler == "False")
                             {
                                 OleDbCommand myCommand1 = new OleDbCommand("Select * from Urunler WHERE BARKODNO=@BARKODNO", Conn);
@@ -762,7 +762,7 @@ namespace Barcode
                             {
                                 // This needs a tab in the line. A line with only a barcode throws
                                 // IndexOutOfRangeException in "True" mode.
-                                string Urun = Veriler[1].ToString().Trim();
+                                string Urun = Veriler[1].Trim();
 
                                 OleDbCommand myCommand2 = new OleDbCommand("Select * from MedulaListesi WHERE BARKODNO=@BARKODNO", Conn);
                                 OleDbDataReader myReader2 = null;
@@ -821,7 +821,7 @@ namespace Barcode
                 { }
                 else
                 {
-                    string Veri = ToplamBarkodlar[Array].ToString().Trim();
+                    string Veri = ToplamBarkodlar[Array].Trim();
 
 
                     OleDbCommand komut = new OleDbCommand("INSERT INTO MedulaListesi (BARKODNO,MEDULAONAY)Values (@BARKODNO,@MEDULAONAY)", Conn);
@@ -867,7 +867,7 @@ namespace Barcode
                 {
 
 
-                    string Veri = ToplamBarkodlar[Array].ToString().Trim();
+                    string Veri = ToplamBarkodlar[Array].Trim();
 
                     string[] Veriler = Veri.Split('\t');
                     // The body uses only Veriler[0] and Veriler[1], so it runs once per line,
@@ -875,13 +875,13 @@ namespace Barcode
                     for (int i = 0; i < 1; i++)
                     {
 
-                        string BarkodNo = Veriler[0].ToString().Trim();
+                        string BarkodNo = Veriler[0].Trim();
 
                         if (Urunler == "True")
                         {
                             // "True" mode needs at least two tab-separated fields per line.
                             // Otherwise Veriler[1] throws.
-                            string Urun = Veriler[1].ToString().Trim();
+                            string Urun = Veriler[1].Trim();
                             if (AyniBarkod == "Hayır")
                             {
                                 OleDbCommand myCommand2 = new OleDbCommand("Select * from SgkListesi WHERE BARKODNO=@BARKODNO and Tipi='ekran'", Conn);
@@ -1251,7 +1251,7 @@ namespace Barcode
                 { }
                 else
                 {
-                    BarkodNo = ToplamBarkodlar[Array].ToString().Trim();
+                    BarkodNo = ToplamBarkodlar[Array].Trim();
                     
 
 
@@ -1313,7 +1313,7 @@ namespace Barcode
                     else
                     {
 
-                        BarkodNo = ToplamBarkodlar[Array].ToString().Trim();
+                        BarkodNo = ToplamBarkodlar[Array].Trim();
 
 
                         OleDbCommand myCommand = new OleDbCommand("Select * from Urunler WHERE BARKODNO=@BARKODNO", Conn);

@@ -20,7 +20,7 @@ namespace Barcode.Classlar
 
         public static OleDbParameter Parametre(string ad, string deger)
         {
-            return new OleDbParameter(ad, (object)deger ?? string.Empty);
+            return new OleDbParameter(ad, deger ?? string.Empty);
         }
 
         public DataTable TabloCek(String sql)
